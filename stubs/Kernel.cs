@@ -1,41 +1,23 @@
-// Plain stand-in for the host CMS's kernel, which is not to be had here: only the members that src/ calls.
-namespace Sitecore.Diagnostics
-{
-    public static class Log { }
-}
+// Plain stand-in for the host CMS's kernel: only the members that src/ calls.
+namespace Sitecore.Diagnostics { public class Log { } }
 
 namespace Sitecore.Sites
 {
     public class SiteRequest { public string ItemPath, FilePath; }
-
-    public class SiteContext
-    {
-        public string StartPath;
-        public SiteRequest Request = new SiteRequest();
-    }
+    public class SiteContext { public string StartPath; public SiteRequest Request = new SiteRequest(); }
 }
 
 namespace Sitecore.Pipelines.HttpRequest
 {
     using Sitecore.Sites;
-
     public class RequestUrl { public string FilePath, ItemPath; }
-
-    public class HttpRequestArgs
-    {
-        public RequestUrl Url = new RequestUrl();
-        public string StartPath;
-    }
+    public class HttpRequestArgs { public RequestUrl Url = new RequestUrl(); public string StartPath; }
 
     public class SiteResolver
     {
-        // What the host calls for one request; its own site lookup is not rebuilt.
-        public void Process(HttpRequestArgs args, SiteContext site) { UpdatePaths(args, site); }
-
+        public void Process(HttpRequestArgs args, SiteContext site) => UpdatePaths(args, site);
         protected virtual void UpdatePaths(HttpRequestArgs args, SiteContext site) { }
-
-        protected string GetItemPath(HttpRequestArgs args, SiteContext site) { return args.Url.ItemPath; }
-
-        protected string GetFilePath(HttpRequestArgs args, SiteContext site) { return args.Url.FilePath; }
+        protected string GetItemPath(HttpRequestArgs args, SiteContext site) => args.Url.ItemPath;
+        protected string GetFilePath(HttpRequestArgs args, SiteContext site) => args.Url.FilePath;
     }
 }
