@@ -15,21 +15,21 @@ namespace Sitecore.Support.Pipelines.HttpRequest
             if (!string.IsNullOrEmpty(HttpContext.Current.Request.PathInfo))
             {
                 string filePath = args.Url.FilePath;
-                int lastIndexOf = filePath.LastIndexOf('.');
+                int lastDotIndex = filePath.LastIndexOf('.');
                 int lastSlashIndex = filePath.LastIndexOf('/');
                 // A dot counts as an extension only after the last slash, so "/a.b/page" stays
                 // whole while "/home/page.aspx" becomes "/home/page".
-                if (lastIndexOf < 0)
+                if (lastDotIndex < 0)
                 {
                     args.Url.ItemPath = filePath;
                 }
-                else if (lastIndexOf < lastSlashIndex)
+                else if (lastDotIndex < lastSlashIndex)
                 {
                     args.Url.ItemPath = filePath;
                 }
                 else
                 {
-                    args.Url.ItemPath = filePath.Substring(0, lastIndexOf);
+                    args.Url.ItemPath = filePath.Substring(0, lastDotIndex);
                 }
             }
             // The start path is set before the item and file paths are resolved.
